@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
+using Alarm_For_Vonage.Properties;
 
 namespace AlarmForVonage
 {
@@ -26,7 +27,7 @@ namespace AlarmForVonage
             {
                 // Credentials travel in the query string; each value is escaped so characters like
                 // & or = cannot break the parameters.
-                string httpString = "https://secure.click2callu.com/tpcc/getnumbers?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text);
+                string httpString = Settings.Default.ServiceAddress + "getnumbers?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text);
                 CallFromCombobox.Items.Clear();
                 string str = HttpRequest(httpString);
 
@@ -143,6 +144,7 @@ namespace AlarmForVonage
                     }
                 }
                 while (bytesRead > 0);
+                response.Close();
             }
             catch 
             {
@@ -173,7 +175,7 @@ namespace AlarmForVonage
 
             if (CallFromCombobox.SelectedItem.ToString().Length > 0)
             {
-                httpString = "https://secure.click2callu.com/tpcc/makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.ToString().Trim());
+                httpString = Settings.Default.ServiceAddress + "makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.ToString().Trim());
 
                 StatusLabel.Text = HttpRequest(httpString);
             }
@@ -230,7 +232,7 @@ namespace AlarmForVonage
                 AlarmStatusLabel.Text = "On";
                 if ((curhour == AlarmHoursListBox.SelectedItem.ToString() && curminute == AlarmMinutesListBox.SelectedItem.ToString() && curampm == AlarmAMPM.SelectedItem.ToString()) && (DateTime.Now.TimeOfDay.Seconds == 0))
                 {
-                    string httpString = "https://secure.click2callu.com/tpcc/makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.ToString().Trim());
+                    string httpString = Settings.Default.ServiceAddress + "makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.ToString().Trim());
 
                     StatusLabel.Text = HttpRequest(httpString);
                 }

@@ -12,5 +12,14 @@ namespace Alarm_For_Vonage.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://secure.click2callu.com/tpcc/")]
+        public string ServiceAddress {
+            get {
+                return ((string)(this["ServiceAddress"]));
+            }
+        }
     }
 }
