@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -71,8 +72,7 @@ namespace AlarmForVonage.Tests
             LogIn("demo", "wake-up");
 
             var callFrom = Find<ComboBox>("CallFromCombobox");
-            Assert.Equal(new object[] { "7325550101", "7325550102" }, new[] { callFrom.Items[0], callFrom.Items[1] });
-            Assert.Equal(2, callFrom.Items.Count);
+            Assert.Equal(new object[] { "7325550101", "7325550102" }, callFrom.Items.Cast<object>());
             Assert.True(callFrom.Enabled && Find<Button>("TestCallButton").Enabled && Find<ListBox>("AlarmHoursListBox").Enabled);
             Assert.Equal("7325550101", Find<TextBox>("CallToTextbox").Text);
             Assert.Equal("Log In successful.", Status);
@@ -148,8 +148,8 @@ namespace AlarmForVonage.Tests
             Find<TextBox>("CallToTextbox").Text = "2125550177";
             DateTime now = DateTime.Now;
             DateTime at = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerMinute)).AddMinutes(1).AddMilliseconds(100);
-            string hour = (at.Hour % 12 == 0 ? 12 : at.Hour % 12).ToString();
-            SetAlarm(hour, at.Minute.ToString("00"), at.Hour >= 12 ? "PM" : "AM");
+            string hour = (at.Hour % 12 == 0 ? 12 : at.Hour % 12).ToString(), minute = at.Minute.ToString("00"), ampm = at.Hour >= 12 ? "PM" : "AM";
+            SetAlarm(hour, minute, ampm);
 
             System.Threading.Thread.Sleep(at - DateTime.Now);
             typeof(AlarmForVonage).GetMethod("AlarmTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -157,7 +157,7 @@ namespace AlarmForVonage.Tests
 
             Assert.Equal("Call request successful.", Status);
             Assert.True(standIn.Placed("7325550101", "2125550177"));
-            Assert.Equal(hour + ":" + at.Minute.ToString("00") + " " + (at.Hour >= 12 ? "PM" : "AM"), Find<TextBox>("CurrentTimeTexbox").Text);
+            Assert.Equal(hour + ":" + minute + " " + ampm, Find<TextBox>("CurrentTimeTexbox").Text);
         }
 
         [Fact]

@@ -28,7 +28,8 @@ namespace AlarmForVonage.Tests
             process = Process.Start(start);
             process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
             process.BeginOutputReadLine();
-            WaitFor(() => lines.Exists(l => l.Contains("listening")), "the stand-in did not start");
+            if (!WaitFor(output => output.Exists(l => l.Contains("listening"))))
+                throw new InvalidOperationException("the stand-in did not start");
         }
 
         public int Port { get; }
@@ -45,23 +46,19 @@ namespace AlarmForVonage.Tests
         }
 
         /// <summary>Whether the stand-in printed the call within a few seconds.</summary>
-        public bool Placed(string from, string to)
-        {
-            string call = "call from " + from + " to " + to;
-            for (int i = 0; i < 50; i++, Thread.Sleep(100))
-                lock (lines) if (lines.Contains(call)) return true;
-            return false;
-        }
+        public bool Placed(string from, string to) => WaitFor(output => output.Contains("call from " + from + " to " + to));
 
         public int CallCount()
         {
             lock (lines) return lines.FindAll(l => l.StartsWith("call from")).Count;
         }
 
-        static void WaitFor(Func<bool> done, string message)
+        // Polls the stand-in's output for up to ten seconds.
+        bool WaitFor(Predicate<List<string>> done)
         {
-            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
-            if (!done()) throw new InvalidOperationException(message);
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                lock (lines) if (done(lines)) return true;
+            return false;
         }
 
         public void Dispose()
