@@ -11,6 +11,9 @@ namespace AlarmForVonage
 {
     public partial class AlarmForVonage : Form
     {
+        // The minute of the previous tick, so the alarm can fire on the first tick of its minute.
+        int lastTickMinute = -1;
+
         public AlarmForVonage()
         {
             InitializeComponent();
@@ -185,11 +188,13 @@ namespace AlarmForVonage
         private void AlarmTimer_Tick(object sender, EventArgs e)
         {
             // The tick runs once a second, and the call fires only when the displayed hour, minute
-            // and AM/PM strings equal the selected items and the second is 0, so the alarm places
-            // at most one call per matching minute; a tick delayed past second 0 misses that
-            // minute.
+            // and AM/PM strings equal the selected items on the first tick of that minute, so the
+            // alarm places at most one call per matching minute, even when a tick is delayed past
+            // second 0.
             int hour = DateTime.Now.TimeOfDay.Hours;
             int minute = DateTime.Now.TimeOfDay.Minutes;
+            bool firstTickOfMinute = minute != lastTickMinute;
+            lastTickMinute = minute;
             string curhour, curminute, curampm;
 
             // Converts 24-hour to 12-hour form so the strings match the list items, e.g. 13:05
@@ -230,7 +235,7 @@ namespace AlarmForVonage
             if (AlarmAMPM.SelectedItem != null && AlarmHoursListBox.SelectedItem != null && AlarmMinutesListBox.SelectedItem != null)
             {
                 AlarmStatusLabel.Text = "On";
-                if ((curhour == AlarmHoursListBox.SelectedItem.ToString() && curminute == AlarmMinutesListBox.SelectedItem.ToString() && curampm == AlarmAMPM.SelectedItem.ToString()) && (DateTime.Now.TimeOfDay.Seconds == 0))
+                if ((curhour == AlarmHoursListBox.SelectedItem.ToString() && curminute == AlarmMinutesListBox.SelectedItem.ToString() && curampm == AlarmAMPM.SelectedItem.ToString()) && firstTickOfMinute)
                 {
                     string httpString = Settings.Default.ServiceAddress + "makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.ToString().Trim());
 

@@ -48,6 +48,22 @@ namespace AlarmForVonage.Tests
             Find<ListBox>("AlarmAMPM").SelectedItem = ampm;
         }
 
+        void Tick() => typeof(AlarmForVonage).GetMethod("AlarmTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(form, new object[] { null, EventArgs.Empty });
+
+        // Sets the alarm for the next minute, ticks that many milliseconds into it, and returns the alarm as shown.
+        string TickIntoNextMinute(int milliseconds)
+        {
+            DateTime now = DateTime.Now;
+            DateTime at = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerMinute)).AddMinutes(1).AddMilliseconds(milliseconds);
+            string hour = (at.Hour % 12 == 0 ? 12 : at.Hour % 12).ToString(), minute = at.Minute.ToString("00"), ampm = at.Hour >= 12 ? "PM" : "AM";
+            SetAlarm(hour, minute, ampm);
+
+            System.Threading.Thread.Sleep(at - DateTime.Now);
+            Tick();
+            return hour + ":" + minute + " " + ampm;
+        }
+
         void AssertLoggedOut()
         {
             Assert.Equal("Log In", Find<Button>("SignInButton").Text);
@@ -146,18 +162,26 @@ namespace AlarmForVonage.Tests
         {
             LogIn("demo", "wake-up");
             Find<TextBox>("CallToTextbox").Text = "2125550177";
-            DateTime now = DateTime.Now;
-            DateTime at = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerMinute)).AddMinutes(1).AddMilliseconds(100);
-            string hour = (at.Hour % 12 == 0 ? 12 : at.Hour % 12).ToString(), minute = at.Minute.ToString("00"), ampm = at.Hour >= 12 ? "PM" : "AM";
-            SetAlarm(hour, minute, ampm);
-
-            System.Threading.Thread.Sleep(at - DateTime.Now);
-            typeof(AlarmForVonage).GetMethod("AlarmTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
+            string alarm = TickIntoNextMinute(100);
 
             Assert.Equal("Call request successful.", Status);
             Assert.True(standIn.Placed("7325550101", "2125550177"));
-            Assert.Equal(hour + ":" + minute + " " + ampm, Find<TextBox>("CurrentTimeTexbox").Text);
+            Assert.Equal(alarm, Find<TextBox>("CurrentTimeTexbox").Text);
+        }
+
+        [Fact]
+        public void Alarm_places_one_call_when_the_tick_comes_after_second_zero()
+        {
+            LogIn("demo", "wake-up");
+            Find<TextBox>("CallToTextbox").Text = "2125550178";
+            TickIntoNextMinute(1500);
+
+            Assert.Equal("Call request successful.", Status);
+            Assert.True(standIn.Placed("7325550101", "2125550178"));
+
+            Find<Label>("StatusLabel").Text = "";
+            Tick();
+            Assert.Equal("", Status);
         }
 
         [Fact]
