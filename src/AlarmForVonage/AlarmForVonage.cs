@@ -131,23 +131,24 @@ namespace AlarmForVonage
                 byte[] bytes = new byte[8192];
                 HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(httpString);
 
-                HttpWebResponse response = (HttpWebResponse)httpRequest.GetResponse();
-                Stream responseStream = response.GetResponseStream();
-                String htmlPacket = null;
-
-                int bytesRead = 0;
-                do
+                using (HttpWebResponse response = (HttpWebResponse)httpRequest.GetResponse())
+                using (Stream responseStream = response.GetResponseStream())
                 {
-                    bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+                    String htmlPacket = null;
 
-                    if (bytesRead != 0)
+                    int bytesRead = 0;
+                    do
                     {
-                        htmlPacket = Encoding.ASCII.GetString(bytes, 0, bytesRead);
-                        htmlRecieved.Append(htmlPacket);
+                        bytesRead = responseStream.Read(bytes, 0, bytes.Length);
+
+                        if (bytesRead != 0)
+                        {
+                            htmlPacket = Encoding.ASCII.GetString(bytes, 0, bytesRead);
+                            htmlRecieved.Append(htmlPacket);
+                        }
                     }
+                    while (bytesRead > 0);
                 }
-                while (bytesRead > 0);
-                response.Close();
             }
             catch 
             {
