@@ -40,10 +40,9 @@ namespace AlarmForVonage
                 {
                     if (str != "100:Authentication Failed")
                     {
-                        // Split replaces this array; the response is taken as a comma-separated
+                        // The response is taken as a comma-separated
                         // list of numbers, and empty entries are skipped.
-                        string[] items = new string[99];
-                        items = str.Split(',');
+                        string[] items = str.Split(',');
                         for (int i = 0; i < items.Length; i++)
                         {
                             if (items[i].ToString().Length > 0)
