@@ -133,8 +133,6 @@ namespace AlarmForVonage
                 using (HttpWebResponse response = (HttpWebResponse)httpRequest.GetResponse())
                 using (Stream responseStream = response.GetResponseStream())
                 {
-                    String htmlPacket = null;
-
                     int bytesRead = 0;
                     do
                     {
@@ -142,8 +140,7 @@ namespace AlarmForVonage
 
                         if (bytesRead != 0)
                         {
-                            htmlPacket = Encoding.ASCII.GetString(bytes, 0, bytesRead);
-                            htmlRecieved.Append(htmlPacket);
+                            htmlRecieved.Append(Encoding.ASCII.GetString(bytes, 0, bytesRead));
                         }
                     }
                     while (bytesRead > 0);
