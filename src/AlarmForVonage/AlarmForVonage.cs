@@ -45,7 +45,7 @@ namespace AlarmForVonage
                         string[] items = str.Split(',');
                         for (int i = 0; i < items.Length; i++)
                         {
-                            if (items[i].ToString().Length > 0)
+                            if (items[i].Length > 0)
                             {
                                 CallFromCombobox.Items.Add(items[i]);
                             }
@@ -175,7 +175,7 @@ namespace AlarmForVonage
 
             if (CallFromCombobox.SelectedItem.ToString().Length > 0)
             {
-                httpString = Settings.Default.ServiceAddress + "makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.ToString().Trim());
+                httpString = Settings.Default.ServiceAddress + "makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.Trim());
 
                 StatusLabel.Text = HttpRequest(httpString);
             }
@@ -234,7 +234,7 @@ namespace AlarmForVonage
                 AlarmStatusLabel.Text = "On";
                 if ((curhour == AlarmHoursListBox.SelectedItem.ToString() && curminute == AlarmMinutesListBox.SelectedItem.ToString() && curampm == AlarmAMPM.SelectedItem.ToString()) && firstTickOfMinute)
                 {
-                    string httpString = Settings.Default.ServiceAddress + "makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.ToString().Trim());
+                    string httpString = Settings.Default.ServiceAddress + "makecall?username=" + Uri.EscapeDataString(UserNameTextbox.Text) + "&password=" + Uri.EscapeDataString(PasswordTextbox.Text) + "&fromnumber=" + Uri.EscapeDataString(CallFromCombobox.SelectedItem.ToString().Trim()) + "&tonumber=" + Uri.EscapeDataString(CallToTextbox.Text.Trim());
 
                     StatusLabel.Text = HttpRequest(httpString);
                 }
